@@ -4,6 +4,10 @@
 set -uo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
 site=http://localhost:49170
+if curl -s -o /dev/null "$site/"; then
+    echo "$site is in use: stop what serves it first"
+    exit 1
+fi
 tmp=$(mktemp -d)
 cp -r "$root/src" "$tmp/src"
 rm -rf "$tmp/src/bin" "$tmp/src/obj"
@@ -36,10 +40,6 @@ add_entry() {
     soap AddEntry "<entry>$(printf '<entry username="%s" language="en-US"><title>%s</title><body>%s</body></entry>' "$1" "$2" "$3" | sed -e 's/&/\&amp;/g; s/</\&lt;/g; s/>/\&gt;/g')</entry>"
 }
 
-titles() {
-    grep -o '_uiTitle">[^<]*' <<< "$1" | cut -d'>' -f2 | tr '\n' ' '
-}
-
 get() {
     curl -s -b "$tmp/jar" -c "$tmp/jar" "$site/$1" > "$tmp/page"
     cat "$tmp/page"
@@ -50,12 +50,22 @@ field() {
 }
 
 postback() {
-    local url=$1 target=$2
+    local url=$1 fields=(--data-urlencode "__EVENTTARGET=$2" --data-urlencode "__VIEWSTATE=$(field __VIEWSTATE)"
+        --data-urlencode "__EVENTVALIDATION=$(field __EVENTVALIDATION)")
     shift 2
-    curl -s -L -b "$tmp/jar" -c "$tmp/jar" "$site/$url" --data-urlencode "__EVENTTARGET=$target" \
-        --data-urlencode "__VIEWSTATE=$(field __VIEWSTATE)" --data-urlencode "__EVENTVALIDATION=$(field __EVENTVALIDATION)" \
-        "${@/#/--data-urlencode=}" > "$tmp/page"
+    for f; do
+        fields+=(--data-urlencode "$f")
+    done
+    curl -s -L -b "$tmp/jar" -c "$tmp/jar" "$site/$url" "${fields[@]}" > "$tmp/page"
     cat "$tmp/page"
+}
+
+posts() {
+    tr -d '\r\n\t' <<< "$1" | grep -o '<legend>[^<]*\|_uiDate">[^<]*\|_uiTitle">[^<]*\|_uiBody">[^<]*' | sed 's/.*>//' | paste -sd'|'
+}
+
+menu() {
+    grep -o '<li><a href="[^"]*">[^<]*' <<< "$1" | sed 's/<li><a href="//; s/">/ /' | paste -sd'|'
 }
 
 top='ctl00$ctl00$'
@@ -75,6 +85,33 @@ check "service: AddEntry refuses what is not an entry and stores nothing" \
     "$(soap AddEntry '<entry>not an entry</entry>' | grep -o '<AddEntryResult>[a-z]*'; soap GetEntries '<count>9</count><offset>0</offset>' | grep -o 'count="[0-9]*"')" \
     '<AddEntryResult>false
 count="3"'
+
+# Job 3: New post, sent as the browser posts the form, stores the post and goes home.
+get NewPost.aspx > /dev/null
+check "new post: stored and first on the home page it redirects to" \
+    "$(posts "$(postback NewPost.aspx '' "${content}uiUsername=Cy" "${content}uiLanguage=en-US" \
+        "${content}uiTitle=C1" "${content}uiPostBody=fourth" "${content}uiSend=Send")" | cut -d'|' -f1,3,4)" "Cy|C1|fourth"
+
+# Job 1: the home page shows the three newest posts and a menu link per author.
+home=$(get Default.aspx)
+today=$(date +%m/%d/%Y)
+check "home: the three newest posts" "$(posts "$home")" \
+    "Cy|$today|C1|fourth|Ann|$today|A2|third|O'Brien|$today|B1|second"
+check "home: menu" "$(menu "$home")" \
+    "/NewPost.aspx Write new post|/Default.aspx?username=Cy Cy|/Default.aspx?username=Ann Ann|/Default.aspx?username=O&#39;Brien O&#39;Brien"
+
+# Job 2: the author view, five at a time from offset.
+for n in 3 4 5 6; do
+    add_entry Ann "A$n" body > /dev/null
+done
+add_entry "Al &quot;Bo&quot; O'Neil" D1 quoted > /dev/null
+ann=$(get "Default.aspx?username=Ann")
+check "author: five newest of theirs" "$(posts "$ann" | tr '|' '\n' | grep '^A[0-9]$' | paste -sd' ')" "A6 A5 A4 A3 A2"
+check "author: All in the menu" "$(menu "$ann" | tr '|' '\n' | tail -1)" "/Default.aspx All"
+check "author: from offset" "$(posts "$(get "Default.aspx?username=Ann&offset=5")" | cut -d'|' -f3)" "A1"
+check "author: names with quotes" "$(posts "$(get "Default.aspx?username=O%27Brien")" | cut -d'|' -f3) $(posts "$(get "Default.aspx?username=Al+%22Bo%22+O%27Neil")" | cut -d'|' -f3)" "B1 D1"
+check "author: an unknown name shows no post" \
+    "$(curl -s -o "$tmp/page" -w '%{http_code}' "$site/Default.aspx?username=Nobody") $(posts "$(cat "$tmp/page")")" "200 "
 
 echo "$passed passed, $failed failed"
 [ "$failed" = 0 ]
