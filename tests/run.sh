@@ -113,5 +113,39 @@ check "author: names with quotes" "$(posts "$(get "Default.aspx?username=O%27Bri
 check "author: an unknown name shows no post" \
     "$(curl -s -o "$tmp/page" -w '%{http_code}' "$site/Default.aspx?username=Nobody") $(posts "$(cat "$tmp/page")")" "200 "
 
+# Jobs 5-7: the top bar posts its name, theme and language back when one of them changes.
+choose() {
+    postback "$1" "${top}$2" "${top}uiUsername=$3" "${top}uiTheme=$4" "${top}uiLanguage=$5"
+}
+
+# Job 5: the theme chosen is in force at once and on later pages.
+theme() {
+    grep -o 'App_Themes/[A-Za-z]*/\|<option selected="selected" value="[A-Za-z]*"' <<< "$1" | head -2 | paste -sd' '
+}
+get Default.aspx > /dev/null
+check "theme: Red at once" "$(theme "$(choose Default.aspx uiTheme '' Red en-US)")" \
+    'App_Themes/Red/ <option selected="selected" value="Red"'
+check "theme: Red kept" "$(theme "$(get NewPost.aspx)")" 'App_Themes/Red/ <option selected="selected" value="Red"'
+check "theme: back to Green" "$(theme "$(choose NewPost.aspx uiTheme '' Green en-US)")$(theme "$(get Default.aspx)")" \
+    'App_Themes/Green/ <option selected="selected" value="Green"App_Themes/Green/ <option selected="selected" value="Green"'
+
+# Job 6: the language chosen sets the posts' dates at once and on later pages.
+check "language: da-DK at once and kept" \
+    "$(posts "$(choose Default.aspx uiLanguage '' Green da-DK)" | cut -d'|' -f2) $(posts "$(get Default.aspx)" | cut -d'|' -f2)" \
+    "$(date +%d-%m-%Y) $(date +%d-%m-%Y)"
+check "language: back to en-US" "$(posts "$(choose Default.aspx uiLanguage '' Green en-US)" | cut -d'|' -f2)" \
+    "$(date +%-m/%-d/%Y)"
+
+# Job 7: the name typed is shown in the top bar and prefilled on New post, also when
+# it changes again in the same postback as another choice.
+name() {
+    grep -o "<input[^>]*name=\"$1uiUsername\"[^>]*>" <<< "$2" | grep -o 'value="[^"]*"'
+}
+choose Default.aspx uiUsername Zoe Green en-US > /dev/null
+choose Default.aspx uiTheme Zed Red en-US > /dev/null
+check "name: kept in the top bar and prefilled on New post" \
+    "$(name "$top" "$(get Default.aspx)") $(name "$content" "$(get NewPost.aspx)") $(theme "$(cat "$tmp/page")")" \
+    'value="Zed" value="Zed" App_Themes/Red/ <option selected="selected" value="Red"'
+
 echo "$passed passed, $failed failed"
 [ "$failed" = 0 ]
