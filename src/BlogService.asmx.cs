@@ -14,6 +14,8 @@ namespace Blog
     [WebService(Namespace = "http://www.lanrorel.dk/")]
     public class BlogService : System.Web.Services.WebService
     {
+        private static readonly object DataLock = new object();
+
         private string DataPath
         {
             get
@@ -29,7 +31,7 @@ namespace Blog
             {
                 XElement newPost = XElement.Parse(entry);
 
-                lock (Context.ApplicationInstance)
+                lock (DataLock)
                 {
                     XDocument doc = XDocument.Load(DataPath);
 
@@ -57,7 +59,7 @@ namespace Blog
         {
             XDocument doc;
 
-            lock (Context.ApplicationInstance)
+            lock (DataLock)
             {
                 doc = XDocument.Load(DataPath);
             }
@@ -111,7 +113,7 @@ namespace Blog
         {
             XDocument source;
 
-            lock (Context.ApplicationInstance)
+            lock (DataLock)
             {
                 source = XDocument.Load(DataPath);
             }

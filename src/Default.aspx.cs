@@ -28,7 +28,7 @@ namespace Blog
 
             foreach (XElement name in usernames.XPathSelectElements("username"))
             {
-                Master.AddMenuItem(name.Value, string.Format("~/Default.aspx?username={0}", name.Value));
+                Master.AddMenuItem(name.Value, string.Format("~/Default.aspx?username={0}", HttpUtility.UrlEncode(name.Value)));
             }
         }
 

@@ -11,11 +11,11 @@ namespace Blog
         {
             get
             {
-                return uiPanel.GroupingText;
+                return HttpUtility.HtmlDecode(uiPanel.GroupingText);
             }
             set
             {
-                uiPanel.GroupingText = value;
+                uiPanel.GroupingText = HttpUtility.HtmlEncode(value);
             }
         }
 

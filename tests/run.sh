@@ -96,9 +96,11 @@ check "new post: stored and first on the home page it redirects to" \
 home=$(get Default.aspx)
 today=$(date +%m/%d/%Y)
 check "home: the three newest posts" "$(posts "$home")" \
-    "Cy|$today|C1|fourth|Ann|$today|A2|third|O'Brien|$today|B1|second"
+    "Cy|$today|C1|fourth|Ann|$today|A2|third|O&#39;Brien|$today|B1|second"
 check "home: menu" "$(menu "$home")" \
-    "/NewPost.aspx Write new post|/Default.aspx?username=Cy Cy|/Default.aspx?username=Ann Ann|/Default.aspx?username=O&#39;Brien O&#39;Brien"
+    "/NewPost.aspx Write new post|/Default.aspx?username=Cy Cy|/Default.aspx?username=Ann Ann|/Default.aspx?username=O%27Brien O&#39;Brien"
+add_entry "&lt;i&gt;Ev&lt;/i&gt;" E1 markup > /dev/null
+check "home: an author's name with markup is shown as text" "$(posts "$(get Default.aspx)" | cut -d'|' -f1)" "&lt;i&gt;Ev&lt;/i&gt;"
 
 # Job 2: the author view, five at a time from offset.
 for n in 3 4 5 6; do
@@ -146,6 +148,17 @@ choose Default.aspx uiTheme Zed Red en-US > /dev/null
 check "name: kept in the top bar and prefilled on New post" \
     "$(name "$top" "$(get Default.aspx)") $(name "$content" "$(get NewPost.aspx)") $(theme "$(cat "$tmp/page")")" \
     'value="Zed" value="Zed" App_Themes/Red/ <option selected="selected" value="Red"'
+
+# Job 4: posts sent at the same time are all kept.
+before=$(soap GetEntries '<count>0</count><offset>0</offset>' | grep -o 'count="[0-9]*"' | tr -dc 0-9)
+for n in $(seq 10); do
+    add_entry "P$n" "P$n" "at once" > "$tmp/added$n" &
+    pids+=($!)
+done
+wait "${pids[@]}"
+check "service: AddEntry keeps posts sent at once" \
+    "$(cat "$tmp"/added* | grep -o '<AddEntryResult>true' | wc -l) $(soap GetEntries '<count>0</count><offset>0</offset>' | grep -o 'count="[0-9]*"')" \
+    "10 count=\"$((before + 10))\""
 
 echo "$passed passed, $failed failed"
 [ "$failed" = 0 ]
