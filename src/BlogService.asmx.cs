@@ -118,13 +118,13 @@ namespace Blog
                 source = XDocument.Load(DataPath);
             }
 
-            var xelemnts = source.XPathSelectElements(xpath);
+            var entries = source.XPathSelectElements(xpath);
 
             var result = new XElement("result",
-                new XAttribute("count", xelemnts.Count()),
+                new XAttribute("count", entries.Count()),
                 new XAttribute("offset", offset));
 
-            foreach (XElement element in xelemnts.Skip(offset).Take(count))
+            foreach (XElement element in entries.Skip(offset).Take(count))
             {
                 result.Add(element);
             }
