@@ -73,9 +73,7 @@ namespace Blog
                 res.Add(new XElement("username", user));
             }
 
-            string temp = res.ToString();
-
-            return temp;
+            return res.ToString();
         }
 
         [WebMethod]
