@@ -71,7 +71,7 @@ menu() {
 top='ctl00$ctl00$'
 content='ctl00$ctl00$ContentPlaceHolder1$ContentPlaceHolder2$'
 
-# Job 4: the web service.
+# The web service.
 added=$(add_entry Ann A1 first; add_entry "O'Brien" B1 second; add_entry Ann A2 third)
 check "service: AddEntry stores entries" "$(grep -o '<AddEntryResult>true' <<< "$added" | wc -l)" 3
 check "service: GetUsernames names each author once" \
@@ -86,13 +86,13 @@ check "service: AddEntry refuses what is not an entry and stores nothing" \
     '<AddEntryResult>false
 count="3"'
 
-# Job 3: New post, sent as the browser posts the form, stores the post and goes home.
+# New post, sent as the browser posts the form, stores the post and goes home.
 get NewPost.aspx > /dev/null
 check "new post: stored and first on the home page it redirects to" \
     "$(posts "$(postback NewPost.aspx '' "${content}uiUsername=Cy" "${content}uiLanguage=en-US" \
         "${content}uiTitle=C1" "${content}uiPostBody=fourth" "${content}uiSend=Send")" | cut -d'|' -f1,3,4)" "Cy|C1|fourth"
 
-# Job 1: the home page shows the three newest posts and a menu link per author.
+# The home page shows the three newest posts and a menu link per author.
 home=$(get Default.aspx)
 today=$(date +%m/%d/%Y)
 check "home: the three newest posts" "$(posts "$home")" \
@@ -102,7 +102,7 @@ check "home: menu" "$(menu "$home")" \
 add_entry "&lt;i&gt;Ev&lt;/i&gt;" E1 markup > /dev/null
 check "home: an author's name with markup is shown as text" "$(posts "$(get Default.aspx)" | cut -d'|' -f1)" "&lt;i&gt;Ev&lt;/i&gt;"
 
-# Job 2: the author view, five at a time from offset.
+# The author view, five at a time from offset.
 for n in 3 4 5 6; do
     add_entry Ann "A$n" body > /dev/null
 done
@@ -115,12 +115,12 @@ check "author: names with quotes" "$(posts "$(get "Default.aspx?username=O%27Bri
 check "author: an unknown name shows no post" \
     "$(curl -s -o "$tmp/page" -w '%{http_code}' "$site/Default.aspx?username=Nobody") $(posts "$(cat "$tmp/page")")" "200 "
 
-# Jobs 5-7: the top bar posts its name, theme and language back when one of them changes.
+# The top bar posts its name, theme and language back when one of them changes.
 choose() {
     postback "$1" "${top}$2" "${top}uiUsername=$3" "${top}uiTheme=$4" "${top}uiLanguage=$5"
 }
 
-# Job 5: the theme chosen is in force at once and on later pages.
+# The theme chosen is in force at once and on later pages.
 theme() {
     grep -o 'App_Themes/[A-Za-z]*/\|<option selected="selected" value="[A-Za-z]*"' <<< "$1" | head -2 | paste -sd' '
 }
@@ -131,14 +131,14 @@ check "theme: Red kept" "$(theme "$(get NewPost.aspx)")" 'App_Themes/Red/ <optio
 check "theme: back to Green" "$(theme "$(choose NewPost.aspx uiTheme '' Green en-US)")$(theme "$(get Default.aspx)")" \
     'App_Themes/Green/ <option selected="selected" value="Green"App_Themes/Green/ <option selected="selected" value="Green"'
 
-# Job 6: the language chosen sets the posts' dates at once and on later pages.
+# The language chosen sets the posts' dates at once and on later pages.
 check "language: da-DK at once and kept" \
     "$(posts "$(choose Default.aspx uiLanguage '' Green da-DK)" | cut -d'|' -f2) $(posts "$(get Default.aspx)" | cut -d'|' -f2)" \
     "$(date +%d-%m-%Y) $(date +%d-%m-%Y)"
 check "language: back to en-US" "$(posts "$(choose Default.aspx uiLanguage '' Green en-US)" | cut -d'|' -f2)" \
     "$(date +%-m/%-d/%Y)"
 
-# Job 7: the name typed is shown in the top bar and prefilled on New post, also when
+# The name typed is shown in the top bar and prefilled on New post, also when
 # it changes again in the same postback as another choice.
 name() {
     grep -o "<input[^>]*name=\"$1uiUsername\"[^>]*>" <<< "$2" | grep -o 'value="[^"]*"'
@@ -149,7 +149,7 @@ check "name: kept in the top bar and prefilled on New post" \
     "$(name "$top" "$(get Default.aspx)") $(name "$content" "$(get NewPost.aspx)") $(theme "$(cat "$tmp/page")")" \
     'value="Zed" value="Zed" App_Themes/Red/ <option selected="selected" value="Red"'
 
-# Job 4: posts sent at the same time are all kept.
+# The web service keeps all the posts sent at the same time.
 before=$(soap GetEntries '<count>0</count><offset>0</offset>' | grep -o 'count="[0-9]*"' | tr -dc 0-9)
 for n in $(seq 10); do
     add_entry "P$n" "P$n" "at once" > "$tmp/added$n" &
